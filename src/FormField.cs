@@ -232,7 +232,7 @@ namespace MIVOLOR
 		private void btnDataAdd_Click(object sender, System.EventArgs e)
 		{
 			MDBHelper mdb=new MDBHelper(this.standard);
-			if(this.txtData.Text.Trim()!=null)
+			if(this.txtData.Text.Trim()!="")
 			{
 				string customSql="select InRecName from InputTable where TabID = (select TableID from TabName where TabName = '"+Escape(this.selectTemplate)+"')";
 				OleDbDataReader redaer=mdb.GetReader(customSql);
@@ -240,12 +240,12 @@ namespace MIVOLOR
 				{
 					while(redaer.Read())
 					{
-						// The duplicate check compares the untrimmed text, while the insert below
-						// stores the trimmed text.
-						if(redaer.GetString(0)==this.txtData.Text)
+						// The duplicate check compares the trimmed text, as the insert below stores
+						// it.
+						if(redaer.GetString(0)==this.txtData.Text.Trim())
 						{
 							MessageBox.Show("名称重复","提示",MessageBoxButtons.OK,MessageBoxIcon.Exclamation);
-							// Returning here skips the reader's Close call below.
+							redaer.Close();
 							return;
 						}
 					}
@@ -287,7 +287,7 @@ namespace MIVOLOR
 		private void btnOutAdd_Click(object sender, System.EventArgs e)
 		{
 			MDBHelper mdb = new MDBHelper(this.standard);
-			if (this.txtOut.Text.Trim() != null)
+			if (this.txtOut.Text.Trim() != "")
 			{
 				string customSql="select OutRecName from OutputTable where TabID = (select TableID from TabName where TabName = '"+Escape(this.selectTemplate)+"')";
 				OleDbDataReader redaer=mdb.GetReader(customSql);
@@ -295,9 +295,10 @@ namespace MIVOLOR
 				{
 					while(redaer.Read())
 					{
-						if(redaer.GetString(0)==this.txtOut.Text)
+						if(redaer.GetString(0)==this.txtOut.Text.Trim())
 						{
 							MessageBox.Show("名称重复","提示",MessageBoxButtons.OK,MessageBoxIcon.Exclamation);
+							redaer.Close();
 							return;
 						}
 					}
@@ -343,8 +344,8 @@ namespace MIVOLOR
 					string sql1="";
 					if(this.txtData.Text.Trim()!="")
 					{
-						// This delete is keyed by name only, with no TabID condition.
-						sql1="delete from InputTable where InRecName = '"+Escape(this.txtData.Text.Trim())+"'";
+						sql1="delete from InputTable where InRecName = '"+Escape(this.txtData.Text.Trim())+
+							"' and TabID = (select TableID from TabName where TabName = '"+Escape(this.selectTemplate)+"')";
 						mdb.ExecuteNonQury(sql1);
 						// The list is cleared only when a delete actually ran. The reload below
 						// then fills it from the database.
@@ -378,9 +379,8 @@ namespace MIVOLOR
 					string sql3="";
 					if(this.txtOut.Text.Trim()!="")
 					{
-						// This delete is keyed by name only, with no TabID condition, the same as
-						// the input-field delete.
-						sql3="delete from OutputTable where OutRecName = '"+Escape(this.txtOut.Text.Trim())+"'";
+						sql3="delete from OutputTable where OutRecName = '"+Escape(this.txtOut.Text.Trim())+
+							"' and TabID = (select TableID from TabName where TabName = '"+Escape(this.selectTemplate)+"')";
 						mdb.ExecuteNonQury(sql3);
 						this.lstOut.Items.Clear();
 						this.txtOut.Clear();

@@ -133,6 +133,12 @@ namespace MIVOLOR
 
 		private void comboSecond_SelectionChangeCommitted(object sender, EventArgs e)
 		{
+			// A secondary key equal to the primary is reverted to "none" before the enable logic,
+			// so the third box stays locked for that pick.
+			if (this.comboSecond.Text == this.comboFirst.Text)
+			{
+				this.comboSecond.Text = "*无*";
+			}
 			if (this.comboSecond.Text == "*无*")
 			{
 				this.comboThird.Enabled = false;
@@ -143,12 +149,6 @@ namespace MIVOLOR
 			{
 				this.comboThird.Enabled = true;
 				this.groupBox4.Enabled = true;
-			}
-			// A secondary key equal to the primary is reverted to "none". This check runs after
-			// the enable logic, so the third box stays enabled for that pick.
-			if (this.comboSecond.Text == this.comboFirst.Text)
-			{
-				this.comboSecond.Text = "*无*";
 			}
 		}
 

@@ -89,6 +89,7 @@ namespace MIVOLOR
         private void btnOK_Click(object sender, EventArgs e)
         {
             SaveData();
+            btnUse.Enabled = false;
             //关闭窗口。
             this.Close();
         }

@@ -259,6 +259,10 @@ namespace MIVOLOR
 
         private void comboSecond_SelectionChangeCommitted(object sender, EventArgs e)
         {
+            // The second key may not repeat the first key.
+            if (comboSecond.Text == comboFirst.Text)
+                comboSecond.Text = "*无*";
+
             if (comboSecond.Text == "*无*")
             {
                 comboThird.Enabled = false;
@@ -273,10 +277,6 @@ namespace MIVOLOR
 
                 groupBox4.Enabled = true;
             }
-
-            // The second key may not repeat the first key.
-            if (comboSecond.Text == comboFirst.Text)
-                comboSecond.Text = "*无*";
         }
 
         /// <summary>

@@ -102,6 +102,7 @@ namespace MIVOLOR
         private void btnOK_Click(object sender, EventArgs e)
         {
             SaveData();
+            btnUse.Enabled = false;
             Close();
         }
 
@@ -329,9 +330,8 @@ namespace MIVOLOR
                 indata = "";
             }
 
-            // SaveData assumes an output field is selected; with none, SelectedItem is null and
-            // this line throws.
-            string outrec = lstOut.SelectedItem.ToString();
+            // With no output field selected, only the template's parent and child fields are saved.
+            string outrec = lstOut.SelectedItem == null ? null : lstOut.SelectedItem.ToString();
 
             string exp = txtExpression.Text;
 
@@ -339,19 +339,18 @@ namespace MIVOLOR
             // separately, so if the second fails the grouping fields stay saved without the output
             // setting.
             string sqlstr = "update TabName set FatherAssemble = '" + EscapeSql(comboParent.Text) + "',SonAssemble = '" + EscapeSql(comboChild.Text) + "' where TabName = '" + EscapeSql(selectTemplate) + "'";
-            // This update filters on OutRecName only, not on TabID, so every template that has an
-            // output field with the same name gets these settings too.
-            string sql = "update OutputTable set ConditionDef = '" + EscapeSql(con) + "',InRecName = '" + EscapeSql(indata) + "',Expression = '" + EscapeSql(exp) + "' where OutRecName = '" + EscapeSql(outrec) + "'";
+            string sql = "update OutputTable set ConditionDef = '" + EscapeSql(con) + "',InRecName = '" + EscapeSql(indata) + "',Expression = '" + EscapeSql(exp) + "' where OutRecName = '" + EscapeSql(outrec)
+                + "' and TabID = (select TableID from TabName where TabName = '" + EscapeSql(selectTemplate) + "')";
 
             mdb.ExecuteNonQury(sqlstr);
-            mdb.ExecuteNonQury(sql);
+            if (outrec != null)
+                mdb.ExecuteNonQury(sql);
         }
 
         private void FormStatistical_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // btnUse doubles as the unsaved-changes flag: any radio change enables it, and only
-            // Apply disables it. OK also passes through here after saving, and can prompt again
-            // because it does not clear the flag.
+            // btnUse doubles as the unsaved-changes flag: any radio change enables it, and Apply
+            // and OK disable it after saving.
             if (btnUse.Enabled)
             {
                 DialogResult R = MessageBox.Show("退出前保存改变吗？", "提示", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);

@@ -108,6 +108,14 @@ namespace MIVOLOR.Tests
 			Get<Button>(form, button).PerformClick();
 		}
 
+		/// <summary>
+		/// Clicks a radio button, which checks it.
+		/// </summary>
+		public static void Check(Form form, string radio)
+		{
+			Get<RadioButton>(form, radio).PerformClick();
+		}
+
 		public static string[] Items(Form form, string list)
 		{
 			Control control = Get<Control>(form, list);
@@ -163,7 +171,8 @@ namespace MIVOLOR.Tests
 
 	/// <summary>
 	/// Answers the modal windows that a handler opens: each message box by clicking the button of
-	/// the next answer (Yes, No, OK, Cancel), recording its text; any other form by the action given.
+	/// the next answer (Yes, No, OK, Cancel), or its last button when no answer is left, recording
+	/// its text; any other form by the action given.
 	/// </summary>
 	internal sealed class Dialogs : IDisposable
 	{
@@ -198,8 +207,9 @@ namespace MIVOLOR.Tests
 					continue;
 				}
 				this.Messages.Add((string)form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form));
-				string answer = this.answers.Count > 0 ? this.answers.Dequeue() : "OK";
-				form.Controls.OfType<Button>().First(button => button.Text == answer).PerformClick();
+				List<Button> buttons = form.Controls.OfType<Button>().ToList();
+				string answer = this.answers.Count > 0 ? this.answers.Dequeue() : buttons.Last().Text;
+				buttons.First(button => button.Text == answer).PerformClick();
 			}
 		}
 

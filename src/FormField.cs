@@ -249,8 +249,8 @@ namespace MIVOLOR
 							return;
 						}
 					}
-					redaer.Close();
 				}
+				redaer.Close();
 				
 				// The position for the new row. It stays 0 when no field exists yet for this
 				// template.
@@ -302,8 +302,8 @@ namespace MIVOLOR
 							return;
 						}
 					}
-					redaer.Close();
 				}
+				redaer.Close();
 				int Index=0;
 				string sql="select Max(OutRecIndex) from OutputTable where TabID =(select TableID from TabName where TabName = '"+Escape(selectTemplate)+"')";
 				DataTable dt=mdb.GetDataTable(sql);
@@ -332,7 +332,7 @@ namespace MIVOLOR
 		private void btnDataDelete_Click(object sender, System.EventArgs e)
 		{
 			MDBHelper mdb=new MDBHelper(this.standard);
-			if(this.txtData.Text=="")
+			if(this.txtData.Text.Trim()=="")
 			{
 				MessageBox.Show("未选中删除字段！请选择","错误！",MessageBoxButtons.OK,MessageBoxIcon.Asterisk);
 			}
@@ -367,7 +367,7 @@ namespace MIVOLOR
 		private void btnOutDelete_Click(object sender, System.EventArgs e)
 		{
 			MDBHelper mdb = new MDBHelper(this.standard);
-			if (this.txtOut.Text == "")
+			if (this.txtOut.Text.Trim() == "")
 			{
 				MessageBox.Show("未选中删除字段！请选择","错误！",MessageBoxButtons.OK,MessageBoxIcon.Asterisk);
 			}
@@ -399,7 +399,7 @@ namespace MIVOLOR
 		private void btnDataModify_Click(object sender, System.EventArgs e)
 		{
 			MDBHelper mdb=new MDBHelper(this.standard);
-			if(this.txtData.Text=="")
+			if(this.txtData.Text.Trim()==""||this.lstData.SelectedItem==null)
 			{
 				MessageBox.Show("未选中修改字段！请选择","错误！",MessageBoxButtons.OK,MessageBoxIcon.Asterisk);
 			}
@@ -418,7 +418,7 @@ namespace MIVOLOR
 							insert=this.rdoDataNumber.Text;
 						// The row is matched by the name still selected in the list, not by the
 						// edited text, so a rename changes that row from its old name to the new
-						// one. SelectedItem must be non-null here.
+						// one; the check above makes sure a field is selected.
 						sql1="update InputTable set InRecName = '"+Escape(this.txtData.Text.Trim())+"',RecType = '"+insert+"' where TabID = (select TableID from TabName where TabName = '"+
 							Escape(this.selectTemplate)+"') and InRecName = '"+Escape(this.lstData.SelectedItem.ToString())+"'";
 						mdb.ExecuteNonQury(sql1);
@@ -440,7 +440,7 @@ namespace MIVOLOR
 		private void btnOutModify_Click(object sender, System.EventArgs e)
 		{
 			MDBHelper mdb = new MDBHelper(this.standard);
-			if (this.txtOut.Text == "")
+			if (this.txtOut.Text.Trim() == "" || this.lstOut.SelectedItem == null)
 			{
 				MessageBox.Show("未选中修改字段！请选择","错误！",MessageBoxButtons.OK,MessageBoxIcon.Asterisk);
 			}

@@ -89,7 +89,9 @@ namespace MIVOLOR.Tests
 			{
 				UI.Click(form, "btn" + side + "Delete");
 				UI.Click(form, "btn" + side + "Modify");
-				Assert.Equal(new[] { "未选中删除字段！请选择", "未选中修改字段！请选择" }, dialogs.Messages);
+				UI.Get<TextBox>(form, "txt" + side).Text = "数量";
+				UI.Click(form, "btn" + side + "Modify");
+				Assert.Equal(new[] { "未选中删除字段！请选择", "未选中修改字段！请选择", "未选中修改字段！请选择" }, dialogs.Messages);
 			}
 		}
 

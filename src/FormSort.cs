@@ -49,13 +49,13 @@ namespace MIVOLOR
       
             string third = comboThird.Text;
           
-            // Throws FormatException if the user has typed text that isn't a whole number into the
-            // box.
-            int firstSpaceRows = int.Parse(txtFirst.Text);
+            // A box that is empty or doesn't hold a whole number counts as 0 blank rows.
+            int firstSpaceRows, secondSpaceRows, thirdSpaceRows;
+            int.TryParse(txtFirst.Text, out firstSpaceRows);
            
-            int secondSpaceRows = int.Parse(txtSecond.Text);
+            int.TryParse(txtSecond.Text, out secondSpaceRows);
            
-            int thirdSpaceRows = int.Parse(txtThird.Text);
+            int.TryParse(txtThird.Text, out thirdSpaceRows);
            
             // Concatenation writes these as True or False, unquoted. The Space values, in
             // contrast, are written quoted.
@@ -175,12 +175,12 @@ namespace MIVOLOR
         }
 
         /// <summary>
-        /// There is no upper limit, and int.Parse throws if the box holds text that isn't a number.
+        /// There is no upper limit, and a box that doesn't hold a whole number counts as 0.
         /// </summary>
         private void btnFirstAdd_Click(object sender, EventArgs e)
         {
             int num = 0;
-            num = int.Parse(txtFirst.Text);
+            int.TryParse(txtFirst.Text, out num);
             txtFirst.Text = (num + 1).ToString();
         }
 
@@ -190,7 +190,7 @@ namespace MIVOLOR
         private void btnFirstDelete_Click(object sender, EventArgs e)
         {
             int num = 0;
-            num = int.Parse(txtFirst.Text);
+            int.TryParse(txtFirst.Text, out num);
             if (num == 0)
                 txtFirst.Text = "0";
             else
@@ -200,14 +200,14 @@ namespace MIVOLOR
         private void btnSecondAdd_Click(object sender, EventArgs e)
         {
             int num = 0;
-            num = int.Parse(txtSecond.Text);
+            int.TryParse(txtSecond.Text, out num);
             txtSecond.Text = (num + 1).ToString();
         }
 
         private void btnSecondDelect_Click(object sender, EventArgs e)
         {
             int num = 0;
-            num = int.Parse(txtSecond.Text);
+            int.TryParse(txtSecond.Text, out num);
             if (num == 0)
                 txtSecond.Text = "0";
             else
@@ -217,14 +217,14 @@ namespace MIVOLOR
         private void btnThirdAdd_Click(object sender, EventArgs e)
         {
             int num = 0;
-            num = int.Parse(txtThird.Text);
+            int.TryParse(txtThird.Text, out num);
             txtThird.Text = (num + 1).ToString();
         }
 
         private void btnThirdDelete_Click(object sender, EventArgs e)
         {
             int num = 0;
-            num = int.Parse(txtThird.Text);
+            int.TryParse(txtThird.Text, out num);
             if (num == 0)
                 txtThird.Text = "0";
             else

@@ -242,5 +242,20 @@ namespace MIVOLOR.Tests
 				Assert.True(UI.Get<RadioButton>(form, "rdoSecondDecline").Checked);
 			}
 		}
+
+		[Fact]
+		public void SortCountsAnEmptyBlankRowBoxAsZero()
+		{
+			using (FormSort form = this.Open<FormSort>())
+			{
+				UI.Pick(form, "comboFirst", "数量");
+				UI.Get<TextBox>(form, "txtFirst").Text = "";
+				UI.Click(form, "btnFirstAdd");
+				Assert.Equal("1", UI.Get<TextBox>(form, "txtFirst").Text);
+				UI.Get<TextBox>(form, "txtFirst").Text = "";
+				UI.Click(form, "btnOK");
+			}
+			Assert.Equal(new object[] { "数量", 0L }, new[] { this.Template()["Key1"], this.Template()["Space1"] });
+		}
 	}
 }

@@ -170,6 +170,7 @@ namespace MIVOLOR
             this.txtExpression.Name = "txtExpression";
             this.txtExpression.Size = new System.Drawing.Size(218, 21);
             this.txtExpression.TabIndex = 0;
+            this.txtExpression.TextChanged += new System.EventHandler(this.txtExpression_TextChanged);
             // 
             // groupBox3
             // 

@@ -32,6 +32,11 @@ namespace MIVOLOR
             }
         }
 
+        /// <summary>
+        /// The output field whose derivation the dialog shows, which SaveData saves.
+        /// </summary>
+        private object shownItem = null;
+
         public FormStatistical()
         {
             InitializeComponent();
@@ -114,22 +119,30 @@ namespace MIVOLOR
         private void lstOut_SelectedValueChanged(object sender, EventArgs e)
         {
              MDBHelper mdb = new MDBHelper(standard);
+            // Unsaved edits of the output field shown so far are saved first if the user says so,
+            // as they are replaced below.
+            if (btnUse.Enabled && shownItem != null && MessageBox.Show("保存改变吗？", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+            {
+                SaveData();
+            }
+            shownItem = lstOut.SelectedItem;
             
             groupBox3.Enabled = true;
             // Setting Checked on a radio button raises its CheckedChanged handler, which rewrites
-            // txtExpression and enables btnUse; the assignments below then overwrite the text, but
-            // btnUse stays enabled.
+            // txtExpression and enables btnUse; the assignments below then overwrite the text, and
+            // btnUse is disabled at the end, as the shown settings are the saved ones.
             if (lstOut.SelectedItem.ToString() != "")
             {
                 string sqlstr = "select * from OutputTable where TabID = (select TableID from TabName where TabName = '" + EscapeSql(selectTemplate) + "') AND OutRecName = '" + EscapeSql(lstOut.SelectedItem.ToString()) + "'";
                 DataTable dt = mdb.GetDataTable(sqlstr);
 
                 // The stored ConditionDef values match the radio button captions, because SaveData
-                // writes the checked button's Text; renaming a caption in the designer breaks this
-                // lookup for rows saved before the rename.
+                // writes the checked button's Text; a value that matches no caption, such as an
+                // empty one, shows as 无关系.
                 switch (dt.Rows[0]["ConditionDef"].ToString())
                 {
                     case "无关系":
+                    default:
                         rdoNone.Checked = true;
                         lstData.Enabled = false;
                         txtExpression.Enabled = false;
@@ -179,9 +192,10 @@ namespace MIVOLOR
                         rdoExpression.Checked = true;
                         lstData.Enabled = false;
                         txtExpression.Enabled = true;
-                        txtExpression.Text = "";
+                        txtExpression.Text = dt.Rows[0]["Expression"].ToString();
                         break;
                 }
+                btnUse.Enabled = false;
             }
         }
 
@@ -261,6 +275,11 @@ namespace MIVOLOR
             txtExpression.Text = "";
         }
 
+        private void txtExpression_TextChanged(object sender, EventArgs e)
+        {
+            btnUse.Enabled = true;
+        }
+
         /// <summary>
         /// Only the two "equal" modes build their expression from lstData; other modes ignore the
         /// selection.
@@ -319,10 +338,10 @@ namespace MIVOLOR
             }
 
             string indata;
-            if (lstData.Enabled)
+            if (lstData.Enabled && lstData.SelectedItem != null)
             {
-                // Only Equal and EqualParent enable lstData; if nothing is selected in it,
-                // SelectedItem is null and this ToString call throws.
+                // Only Equal and EqualParent enable lstData; with nothing picked in it, no input
+                // field is saved.
                 indata = lstData.SelectedItem.ToString();
             }
             else
@@ -331,7 +350,7 @@ namespace MIVOLOR
             }
 
             // With no output field selected, only the template's parent and child fields are saved.
-            string outrec = lstOut.SelectedItem == null ? null : lstOut.SelectedItem.ToString();
+            string outrec = shownItem == null ? null : shownItem.ToString();
 
             string exp = txtExpression.Text;
 
@@ -349,8 +368,8 @@ namespace MIVOLOR
 
         private void FormStatistical_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // btnUse doubles as the unsaved-changes flag: any radio change enables it, and Apply
-            // and OK disable it after saving.
+            // btnUse doubles as the unsaved-changes flag: any radio change or expression edit
+            // enables it, and Apply and OK disable it after saving.
             if (btnUse.Enabled)
             {
                 DialogResult R = MessageBox.Show("退出前保存改变吗？", "提示", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);

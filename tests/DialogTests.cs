@@ -211,6 +211,41 @@ namespace MIVOLOR.Tests
 		}
 
 		[Fact]
+		public void StatisticalShowsThePickedFieldsStoredDerivationAfterAskingToSaveTheEdits()
+		{
+			this.table.Execute("update OutputTable set ConditionDef = '表达式', Expression = '[%I数量]*2' where OutRecName = '名称'");
+			this.table.Execute("update OutputTable set ConditionDef = '' where OutRecName = '序号'");
+			using (Dialogs dialogs = new Dialogs("Yes"))
+			using (FormStatistical form = this.Open<FormStatistical>())
+			{
+				UI.Select(form, "lstOut", "名称");
+				Assert.Equal("[%I数量]*2", UI.Get<TextBox>(form, "txtExpression").Text);
+				UI.Select(form, "lstOut", "合计");
+				UI.Check(form, "rdoSum");
+				UI.Select(form, "lstOut", "序号");
+				Assert.True(UI.Get<RadioButton>(form, "rdoNone").Checked);
+				Assert.Equal("%N", UI.Get<TextBox>(form, "txtExpression").Text);
+				UI.Click(form, "btnCancel");
+				Assert.Equal(new[] { "保存改变吗？" }, dialogs.Messages);
+			}
+			Assert.Equal("按类汇总", this.Output("合计")["ConditionDef"]);
+			Assert.Equal("[%I数量]*2", this.Output("名称")["Expression"]);
+		}
+
+		[Fact]
+		public void StatisticalSavesAnEqualFieldWithNoInputFieldPicked()
+		{
+			using (new Dialogs())
+			using (FormStatistical form = this.Open<FormStatistical>())
+			{
+				UI.Select(form, "lstOut", "合计");
+				UI.Check(form, "rdoEqual");
+				UI.Click(form, "btnOK");
+			}
+			Assert.Equal(new object[] { "等于", "", "[%I]" }, new[] { this.Output("合计")["ConditionDef"], this.Output("合计")["InRecName"], this.Output("合计")["Expression"] });
+		}
+
+		[Fact]
 		public void SortSavesKeysOrdersAndBlankRowsAndShowsThemAgain()
 		{
 			this.table.Execute("update TabName set ClassKey1 = '名称' where TabName = '材料表'");

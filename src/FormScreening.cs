@@ -12,6 +12,11 @@ namespace MIVOLOR
         }
 
         /// <summary>
+        /// The list item whose conditions the boxes show, which SaveData saves.
+        /// </summary>
+        private object shownItem = null;
+
+        /// <summary>
         /// 转义SQL字符串中的单引号
         /// </summary>
         private static string EscapeSql(string value)
@@ -101,7 +106,7 @@ namespace MIVOLOR
 
         /// <summary>
         /// Any edit marks the form as changed. Loading a field's saved settings in
-        /// lstData_SelectedValueChanged also sets these texts, so that enables Apply too.
+        /// lstData_SelectedValueChanged also sets these texts, and it disables Apply afterwards.
         /// </summary>
         private void txtConditionsFirst_TextChanged(object sender, EventArgs e)
         {
@@ -143,8 +148,8 @@ namespace MIVOLOR
         /// </summary>
         private void SaveData()
         {
-            // Without a selected field there is no row to update, so nothing is saved.
-            if (lstData.SelectedItem == null)
+            // Without a shown field there is no row to update, so nothing is saved.
+            if (shownItem == null)
             {
                 return;
             }
@@ -153,7 +158,7 @@ namespace MIVOLOR
             // built that way in FormScreening_Load.
             MDBHelper DBHelper = new MDBHelper(standard);
             //获得字段名称。
-            string inRecName = lstData.SelectedItem.ToString().Substring(0, lstData.SelectedItem.ToString().Length - 4);
+            string inRecName = shownItem.ToString().Substring(0, shownItem.ToString().Length - 4);
             //获得第一个操作符下比较条件
             string value1 = txtConditionsFirst.Text;
             //获得第二个操作符下比较条件
@@ -214,6 +219,7 @@ namespace MIVOLOR
             {
                 txtConditionsSecond.Enabled = true;
                 comboConditionsSecond.Enabled = true;
+                btnUse.Enabled = true;
             }
         }
 
@@ -223,6 +229,7 @@ namespace MIVOLOR
             {
                 txtConditionsSecond.Enabled = true;
                 comboConditionsSecond.Enabled = true;
+                btnUse.Enabled = true;
             }
         }
 
@@ -244,6 +251,13 @@ namespace MIVOLOR
         private void lstData_SelectedValueChanged(object sender, EventArgs e)
         {
             MDBHelper DBHelper = new MDBHelper(standard);
+            // Unsaved edits of the field shown so far are saved first if the user says so, as
+            // they are replaced below.
+            if (btnUse.Enabled && shownItem != null && MessageBox.Show("保存改变吗？", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+            {
+                SaveData();
+            }
+            shownItem = lstData.SelectedItem;
             if (lstData.SelectedItem.ToString() != "")
             {
                 // This must cut the suffix the same way as SaveData, or the lookup and the update
@@ -281,6 +295,7 @@ namespace MIVOLOR
                         rdoOr.Checked = true;
                     }
                 }
+                btnUse.Enabled = false;
             }
         }
 

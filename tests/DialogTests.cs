@@ -92,6 +92,26 @@ namespace MIVOLOR.Tests
 		}
 
 		[Fact]
+		public void ScreeningAsksToSaveAFieldsEditsBeforeShowingAnother()
+		{
+			using (Dialogs dialogs = new Dialogs("Yes", "No"))
+			{
+				using (FormScreening form = this.Open<FormScreening>())
+				{
+					UI.Select(form, "lstData", "数量[文本]");
+					UI.Get<ComboBox>(form, "comboConditionsFirst").SelectedItem = ">";
+					UI.Get<TextBox>(form, "txtConditionsFirst").Text = "10";
+					UI.Select(form, "lstData", "单价[文本]");
+					Assert.Equal("", UI.Get<TextBox>(form, "txtConditionsFirst").Text);
+					UI.Check(form, "rdoOr");
+					UI.Click(form, "btnCancel");
+				}
+				Assert.Equal(new[] { "保存改变吗？", "退出前保存改变吗？" }, dialogs.Messages);
+			}
+			Assert.Equal(new[] { "(数量>10)", "" }, this.table.Column("select FilterResult from InputTable order by InRecIndex"));
+		}
+
+		[Fact]
 		public void ClassificationSavesThreeDistinctKeysInOrderAndShowsThemAgain()
 		{
 			using (FormClassification form = this.Open<FormClassification>())

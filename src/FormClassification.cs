@@ -105,7 +105,7 @@ namespace MIVOLOR
 			string sqlStr = "update TabName set ClassKey1 = ?,ClassKey2 = ?,ClassKey3 = ? where TabName = ?";
 			// Parameters are bound by position, so these four must stay in the same order as the
 			// placeholders in the update.
-			mDBHelper.ExecuteNonQury(sqlStr,
+			mDBHelper.ExecuteNonQuery(sqlStr,
 				new OleDbParameter("@ClassKey1", text ?? ""),
 				new OleDbParameter("@ClassKey2", text2 ?? ""),
 				new OleDbParameter("@ClassKey3", text3 ?? ""),

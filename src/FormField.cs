@@ -277,7 +277,7 @@ namespace MIVOLOR
 				// type is stored as the radio button's caption text.
 				string tsql="insert into InputTable(TabID,InRecName,InRecIndex,RecType,Operator1,Condition,Operator2) values ('"+tableID+"','"+
 					Escape(this.txtData.Text.Trim())+"','"+Index+"','"+Rect+"','"+zero+"','"+zero+"','"+zero+"')";
-				mdb.ExecuteNonQury(tsql);
+				mdb.ExecuteNonQuery(tsql);
 				this.lstData.Items.Add(this.txtData.Text.Trim());
 				this.txtData.Clear();
 			}
@@ -323,7 +323,7 @@ namespace MIVOLOR
 				// Expression set to '%N'.
 				string tsql="insert into OutputTable(TabID,OutRecName,OutRecIndex,RecType,ConditionDef,Expression) values ('"+tableID+"','"+
 					Escape(this.txtOut.Text.Trim())+"','"+Index+"','"+Rect+"','无关系','%N')";
-				mdb.ExecuteNonQury(tsql);
+				mdb.ExecuteNonQuery(tsql);
 				this.lstOut.Items.Add(this.txtOut.Text.Trim());
 				this.txtOut.Clear();
 			}
@@ -346,7 +346,7 @@ namespace MIVOLOR
 					{
 						sql1="delete from InputTable where InRecName = '"+Escape(this.txtData.Text.Trim())+
 							"' and TabID = (select TableID from TabName where TabName = '"+Escape(this.selectTemplate)+"')";
-						mdb.ExecuteNonQury(sql1);
+						mdb.ExecuteNonQuery(sql1);
 						// The list is cleared only when a delete actually ran. The reload below
 						// then fills it from the database.
 						this.lstData.Items.Clear();
@@ -381,7 +381,7 @@ namespace MIVOLOR
 					{
 						sql3="delete from OutputTable where OutRecName = '"+Escape(this.txtOut.Text.Trim())+
 							"' and TabID = (select TableID from TabName where TabName = '"+Escape(this.selectTemplate)+"')";
-						mdb.ExecuteNonQury(sql3);
+						mdb.ExecuteNonQuery(sql3);
 						this.lstOut.Items.Clear();
 						this.txtOut.Clear();
 					}
@@ -421,7 +421,7 @@ namespace MIVOLOR
 						// one; the check above makes sure a field is selected.
 						sql1="update InputTable set InRecName = '"+Escape(this.txtData.Text.Trim())+"',RecType = '"+insert+"' where TabID = (select TableID from TabName where TabName = '"+
 							Escape(this.selectTemplate)+"') and InRecName = '"+Escape(this.lstData.SelectedItem.ToString())+"'";
-						mdb.ExecuteNonQury(sql1);
+						mdb.ExecuteNonQuery(sql1);
 						this.lstData.Items.Clear();
 						this.txtData.Clear();
 					}
@@ -461,7 +461,7 @@ namespace MIVOLOR
 						// new name from the text box.
 						sql3="update OutputTable set OutRecName = '"+Escape(this.txtOut.Text.Trim())+"',RecType = '"+insert+"' where TabID = (select TableID from TabName where TabName = '"+
 							Escape(this.selectTemplate)+"') and OutRecName = '"+Escape(this.lstOut.SelectedItem.ToString())+"'";
-						mdb.ExecuteNonQury(sql3);
+						mdb.ExecuteNonQuery(sql3);
 						this.lstOut.Items.Clear();
 						this.txtOut.Clear();
 					}
@@ -527,8 +527,8 @@ namespace MIVOLOR
 						Escape(this.selectTemplate)+"') and InRecName = '"+Escape(current)+"'";
 					string cCon="update InputTable set InRecIndex = '"+cItem+"' where TabID = (select TableID from TabName where TabName = '"+
 						Escape(this.selectTemplate)+"') and InRecName = '"+Escape(neighbor)+"'";
-					mdb.ExecuteNonQury(bCon);
-					mdb.ExecuteNonQury(cCon);
+					mdb.ExecuteNonQuery(bCon);
+					mdb.ExecuteNonQuery(cCon);
 					// The list is rebuilt from the database, not by moving the item locally, so
 					// the displayed order always matches InRecIndex order.
 					this.lstData.Items.Clear();
@@ -581,8 +581,8 @@ namespace MIVOLOR
 						Escape(this.selectTemplate)+"') and InRecName = '"+Escape(current)+"'";
 					string cCon="update InputTable set InRecIndex = '"+cItem+"' where TabID = (select TableID from TabName where TabName = '"+
 						Escape(this.selectTemplate)+"') and InRecName = '"+Escape(neighbor)+"'";
-					mdb.ExecuteNonQury(bCon);
-					mdb.ExecuteNonQury(cCon);
+					mdb.ExecuteNonQuery(bCon);
+					mdb.ExecuteNonQuery(cCon);
 					this.lstData.Items.Clear();
 					this.txtData.Clear();
 					string sql="select InRecName from InputTable where TabID = (select TableID from TabName where TabName = '"+
@@ -627,8 +627,8 @@ namespace MIVOLOR
 						Escape(this.selectTemplate)+"') and OutRecName = '"+Escape(current)+"'";
 					string cCon="update OutputTable set OutRecIndex = '"+cItem+"' where TabID = (select TableID from TabName where TabName = '"+
 						Escape(this.selectTemplate)+"') and OutRecName = '"+Escape(neighbor)+"'";
-					mdb.ExecuteNonQury(bCon);
-					mdb.ExecuteNonQury(cCon);
+					mdb.ExecuteNonQuery(bCon);
+					mdb.ExecuteNonQuery(cCon);
 					this.lstOut.Items.Clear();
 					this.txtOut.Clear();
 					string sql="select OutRecName from OutputTable where TabID = (select TableID from TabName where TabName = '"+
@@ -674,8 +674,8 @@ namespace MIVOLOR
 						Escape(this.selectTemplate)+"') and OutRecName = '"+Escape(current)+"'";
 					string cCon="update OutputTable set OutRecIndex = '"+cItem+"' where TabID = (select TableID from TabName where TabName = '"+
 						Escape(this.selectTemplate)+"') and OutRecName = '"+Escape(neighbor)+"'";
-					mdb.ExecuteNonQury(bCon);
-					mdb.ExecuteNonQury(cCon);
+					mdb.ExecuteNonQuery(bCon);
+					mdb.ExecuteNonQuery(cCon);
 					this.lstOut.Items.Clear();
 					this.txtOut.Clear();
 					string sql="select OutRecName from OutputTable where TabID = (select TableID from TabName where TabName = '"+

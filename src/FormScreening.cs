@@ -185,7 +185,7 @@ namespace MIVOLOR
                 updateCommand = "update InputTable set Operator1 = '" + operator1 + "',Value1 = '" + EscapeSql(value1) + "',Condition = '" + condition1
                 + "',Operator2 = '" + operator2 + "',Value2 = '" + EscapeSql(value2) + "',FilterResult = '" + EscapeSql(condition) + "' where InRecName = '" + EscapeSql(inRecName) 
                 + "' and TabID = (select TableID from TabName where TabName = '" + EscapeSql(selectTemplate) + "')";
-                DBHelper.ExecuteNonQury(updateCommand);
+                DBHelper.ExecuteNonQuery(updateCommand);
             }
             //"或者"
             if (rdoOr.Checked)
@@ -196,7 +196,7 @@ namespace MIVOLOR
                 updateCommand = "update InputTable set Operator1 = '" + operator1 + "',Value1 = '" + EscapeSql(value1) + "',Condition = '" + condition1
                 + "',Operator2 = '" + operator2 + "',Value2 = '" + EscapeSql(value2) + "',FilterResult = '" + EscapeSql(condition) + "' where InRecName = '" + EscapeSql(inRecName)
                 + "' and TabID = (select TableID from TabName where TabName = '" + EscapeSql(selectTemplate) + "')";
-                DBHelper.ExecuteNonQury(updateCommand);
+                DBHelper.ExecuteNonQuery(updateCommand);
             }
 			//没有关系
             if (rdoNot.Checked)
@@ -209,7 +209,7 @@ namespace MIVOLOR
                 updateCommand = "update InputTable set Operator1 = '" + operator1 + "',Value1 = '" + EscapeSql(value1) + "',Condition = '" + condition1
                 + "',Operator2 = '" + operator2 + "',Value2 = '" + EscapeSql(value2) + "',FilterResult = '" + EscapeSql(condition) + "' where InRecName = '" + EscapeSql(inRecName)
                 + "' and TabID = (select TableID from TabName where TabName = '" + EscapeSql(selectTemplate) + "')";
-                DBHelper.ExecuteNonQury(updateCommand);
+                DBHelper.ExecuteNonQuery(updateCommand);
             }
         }
 

@@ -83,7 +83,7 @@ namespace MIVOLOR
                     secondSpaceRows+"',Key3 = '"+EscapeSql(third)+"',Order3 = "+thirdOrder
                     + ",Space3 = '"+thirdSpaceRows+"' where TabName = '" + EscapeSql(selectTemplate) + "'";
             // If no row has this TabName, nothing is updated and no error is raised.
-            mdbHelper.ExecuteNonQury(sql);
+            mdbHelper.ExecuteNonQuery(sql);
 
      
             this.Close();

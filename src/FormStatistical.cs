@@ -361,9 +361,9 @@ namespace MIVOLOR
             string sql = "update OutputTable set ConditionDef = '" + EscapeSql(con) + "',InRecName = '" + EscapeSql(indata) + "',Expression = '" + EscapeSql(exp) + "' where OutRecName = '" + EscapeSql(outrec)
                 + "' and TabID = (select TableID from TabName where TabName = '" + EscapeSql(selectTemplate) + "')";
 
-            mdb.ExecuteNonQury(sqlstr);
+            mdb.ExecuteNonQuery(sqlstr);
             if (outrec != null)
-                mdb.ExecuteNonQury(sql);
+                mdb.ExecuteNonQuery(sql);
         }
 
         private void FormStatistical_FormClosing(object sender, FormClosingEventArgs e)

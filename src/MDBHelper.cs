@@ -67,7 +67,7 @@ namespace MIVOLOR
 			return oleDbCommand;
 		}
 
-		public bool ExecuteNonQury(string sqlStr)
+		public bool ExecuteNonQuery(string sqlStr)
 		{
 			OleDbCommand oleDbCommand = this.CreateCommand(sqlStr);
 			int num = oleDbCommand.ExecuteNonQuery();
@@ -89,7 +89,7 @@ namespace MIVOLOR
 			return result;
 		}
 
-		public bool ExecuteNonQury(string sqlStr, params OleDbParameter[] parameters)
+		public bool ExecuteNonQuery(string sqlStr, params OleDbParameter[] parameters)
 		{
 			OleDbCommand oleDbCommand = this.CreateCommand(sqlStr, parameters);
 			int num = oleDbCommand.ExecuteNonQuery();

@@ -33,17 +33,16 @@ namespace MIVOLOR
 		/// </summary>
 		private void Open()
 		{
-			string path = "Edpslib\\";
-			string text = "Table.mdb";
+			string folder = "Edpslib\\";
+			string fileName = "Table.mdb";
 			ZWPath zWPath = new ZWPath();
 			zWPath.StyleDir = this.Standard;
-			string text2 = zWPath[path];
-			string text3 = text2 + text;
+			string dataSource = zWPath[folder] + fileName;
 			// A connection is only created when none exists; Close sets it to null, so each call
 			// gets a new connection.
 			if (this.con == null)
 			{
-				this.con = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + text3);
+				this.con = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + dataSource);
 			}
 			if (this.con.State == ConnectionState.Closed)
 			{
@@ -56,7 +55,7 @@ namespace MIVOLOR
 			this.Open();
 			OleDbCommand oleDbCommand = new OleDbCommand
 			{
-				CommandType = System.Data.CommandType.Text,
+				CommandType = CommandType.Text,
 				CommandText = sqlStr,
 				Connection = this.con
 			};
@@ -70,11 +69,11 @@ namespace MIVOLOR
 		public bool ExecuteNonQuery(string sqlStr)
 		{
 			OleDbCommand oleDbCommand = this.CreateCommand(sqlStr);
-			int num = oleDbCommand.ExecuteNonQuery();
+			int affectedRows = oleDbCommand.ExecuteNonQuery();
 			bool result;
 			// A result of 0 affected rows, or -1, counts as failure, so an update that matches no
 			// row returns false.
-			if (num == -1 || num == 0)
+			if (affectedRows == -1 || affectedRows == 0)
 			{
 				oleDbCommand.Dispose();
 				this.Close();
@@ -92,10 +91,10 @@ namespace MIVOLOR
 		public bool ExecuteNonQuery(string sqlStr, params OleDbParameter[] parameters)
 		{
 			OleDbCommand oleDbCommand = this.CreateCommand(sqlStr, parameters);
-			int num = oleDbCommand.ExecuteNonQuery();
+			int affectedRows = oleDbCommand.ExecuteNonQuery();
 			oleDbCommand.Dispose();
 			this.Close();
-			return num != -1 && num != 0;
+			return affectedRows != -1 && affectedRows != 0;
 		}
 
 		public DataTable GetDataTable(string sqlStr)
@@ -128,7 +127,7 @@ namespace MIVOLOR
 		{
 			// The connection stays open until the caller closes the reader; CloseConnection then
 			// closes it.
-			return this.CreateCommand(sqlStr).ExecuteReader(System.Data.CommandBehavior.CloseConnection);
+			return this.CreateCommand(sqlStr).ExecuteReader(CommandBehavior.CloseConnection);
 		}
 
 		private void Close()

@@ -9,27 +9,27 @@ namespace MIVOLOR
 		[STAThread]
 		private static void Main(string[] args)
 		{
-			bool flag;
+			bool createdNew;
 			// The named mutex allows only one running instance; a second launch only shows a
 			// message.
-			using (Mutex mutex = new Mutex(true, Application.ProductName, out flag))
+			using (Mutex mutex = new Mutex(true, Application.ProductName, out createdNew))
 			{
-				if (flag)
+				if (createdNew)
 				{
-					string text;
+					string standard;
 					try
 					{
 						// The first character of the first argument is dropped to get the
 						// standard. With no argument the exception is caught and "GB" is used.
-						text = args[0].Substring(1, args[0].Length - 1);
+						standard = args[0].Substring(1, args[0].Length - 1);
 					}
 					catch
 					{
-						text = "GB";
+						standard = "GB";
 					}
 					Application.EnableVisualStyles();
 					Application.SetCompatibleTextRenderingDefault(false);
-					Application.Run(new FormMain(text));
+					Application.Run(new FormMain(standard));
 				}
 				else
 				{

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Data.OleDb;
-using System.Drawing;
 using System.Windows.Forms;
 
 
@@ -235,39 +234,39 @@ namespace MIVOLOR
 			if(this.txtData.Text.Trim()!="")
 			{
 				string customSql="select InRecName from InputTable where TabID = (select TableID from TabName where TabName = '"+Escape(this.selectTemplate)+"')";
-				OleDbDataReader redaer=mdb.GetReader(customSql);
-				if(redaer.HasRows)
+				OleDbDataReader reader=mdb.GetReader(customSql);
+				if(reader.HasRows)
 				{
-					while(redaer.Read())
+					while(reader.Read())
 					{
 						// The duplicate check compares the trimmed text, as the insert below stores
 						// it.
-						if(redaer.GetString(0)==this.txtData.Text.Trim())
+						if(reader.GetString(0)==this.txtData.Text.Trim())
 						{
 							MessageBox.Show("名称重复","提示",MessageBoxButtons.OK,MessageBoxIcon.Exclamation);
-							redaer.Close();
+							reader.Close();
 							return;
 						}
 					}
 				}
-				redaer.Close();
+				reader.Close();
 				
 				// The position for the new row. It stays 0 when no field exists yet for this
 				// template.
-				int Index=0;
+				int index=0;
 				string sql="select Max(InRecIndex) from InputTable where TabID =(select TableID from TabName where TabName = '"+Escape(selectTemplate)+"')";
 				DataTable dt=mdb.GetDataTable(sql);
 				// Max returns DBNull when the template has no fields yet, and that prints as an
 				// empty string. The first field therefore gets index 0, and each later field gets
 				// the current maximum plus 1, so new fields go to the end of the list.
 				if(dt.Rows[0][0].ToString()!="")
-				Index=int.Parse(dt.Rows[0][0].ToString())+1;
+				index=int.Parse(dt.Rows[0][0].ToString())+1;
 
-				string Rect="";
+				string recType="";
 				if(this.rdoDataText.Checked)
-					Rect=this.rdoDataText.Text;
+					recType=this.rdoDataText.Text;
 				else
-					Rect=this.rdoDataNumber.Text;
+					recType=this.rdoDataNumber.Text;
 
 				int zero=0;
 				string idsql="select TableID from TabName where TabName = '"+Escape(this.selectTemplate)+"'";
@@ -276,7 +275,7 @@ namespace MIVOLOR
 				// New input fields start with Operator1, Condition and Operator2 all set to 0. The
 				// type is stored as the radio button's caption text.
 				string tsql="insert into InputTable(TabID,InRecName,InRecIndex,RecType,Operator1,Condition,Operator2) values ('"+tableID+"','"+
-					Escape(this.txtData.Text.Trim())+"','"+Index+"','"+Rect+"','"+zero+"','"+zero+"','"+zero+"')";
+					Escape(this.txtData.Text.Trim())+"','"+index+"','"+recType+"','"+zero+"','"+zero+"','"+zero+"')";
 				mdb.ExecuteNonQuery(tsql);
 				this.lstData.Items.Add(this.txtData.Text.Trim());
 				this.txtData.Clear();
@@ -290,31 +289,31 @@ namespace MIVOLOR
 			if (this.txtOut.Text.Trim() != "")
 			{
 				string customSql="select OutRecName from OutputTable where TabID = (select TableID from TabName where TabName = '"+Escape(this.selectTemplate)+"')";
-				OleDbDataReader redaer=mdb.GetReader(customSql);
-				if(redaer.HasRows)
+				OleDbDataReader reader=mdb.GetReader(customSql);
+				if(reader.HasRows)
 				{
-					while(redaer.Read())
+					while(reader.Read())
 					{
-						if(redaer.GetString(0)==this.txtOut.Text.Trim())
+						if(reader.GetString(0)==this.txtOut.Text.Trim())
 						{
 							MessageBox.Show("名称重复","提示",MessageBoxButtons.OK,MessageBoxIcon.Exclamation);
-							redaer.Close();
+							reader.Close();
 							return;
 						}
 					}
 				}
-				redaer.Close();
-				int Index=0;
+				reader.Close();
+				int index=0;
 				string sql="select Max(OutRecIndex) from OutputTable where TabID =(select TableID from TabName where TabName = '"+Escape(selectTemplate)+"')";
 				DataTable dt=mdb.GetDataTable(sql);
 				if(dt.Rows[0][0].ToString()!="")
-					Index=int.Parse(dt.Rows[0][0].ToString())+1;
+					index=int.Parse(dt.Rows[0][0].ToString())+1;
 
-				string Rect="";
+				string recType="";
 				if(this.rdoOutText.Checked)
-					Rect=this.rdoOutText.Text;
+					recType=this.rdoOutText.Text;
 				else
-					Rect=this.rdoOutNumber.Text;
+					recType=this.rdoOutNumber.Text;
 				
 				string idsql="select TableID from TabName where TabName = '"+Escape(this.selectTemplate)+"'";
 				DataTable iddt=mdb.GetDataTable(idsql);
@@ -322,7 +321,7 @@ namespace MIVOLOR
 				// New output fields start with ConditionDef set to the literal '无关系' and
 				// Expression set to '%N'.
 				string tsql="insert into OutputTable(TabID,OutRecName,OutRecIndex,RecType,ConditionDef,Expression) values ('"+tableID+"','"+
-					Escape(this.txtOut.Text.Trim())+"','"+Index+"','"+Rect+"','无关系','%N')";
+					Escape(this.txtOut.Text.Trim())+"','"+index+"','"+recType+"','无关系','%N')";
 				mdb.ExecuteNonQuery(tsql);
 				this.lstOut.Items.Add(this.txtOut.Text.Trim());
 				this.txtOut.Clear();
@@ -341,23 +340,23 @@ namespace MIVOLOR
 				DialogResult dr = MessageBox.Show("删除后无法还原，是否删除", "提示", MessageBoxButtons.YesNo,MessageBoxIcon.Question);
 				if (dr == DialogResult.Yes)
 				{
-					string sql1="";
+					string deleteSql="";
 					if(this.txtData.Text.Trim()!="")
 					{
-						sql1="delete from InputTable where InRecName = '"+Escape(this.txtData.Text.Trim())+
+						deleteSql="delete from InputTable where InRecName = '"+Escape(this.txtData.Text.Trim())+
 							"' and TabID = (select TableID from TabName where TabName = '"+Escape(this.selectTemplate)+"')";
-						mdb.ExecuteNonQuery(sql1);
+						mdb.ExecuteNonQuery(deleteSql);
 						// The list is cleared only when a delete actually ran. The reload below
 						// then fills it from the database.
 						this.lstData.Items.Clear();
 						this.txtData.Clear();
 					}
-					string sql2="select InRecName from InputTable where TabID = (select TableID from TabName where TabName = '"+
+					string listSql="select InRecName from InputTable where TabID = (select TableID from TabName where TabName = '"+
 						Escape(selectTemplate)+"') order by InRecIndex ASC";
-					DataTable dt2=mdb.GetDataTable(sql2);
-					for(int i=0;i<dt2.Rows.Count;i++)
+					DataTable dt=mdb.GetDataTable(listSql);
+					for(int i=0;i<dt.Rows.Count;i++)
 					{
-						this.lstData.Items.Add(dt2.Rows[i]["InRecName"].ToString());
+						this.lstData.Items.Add(dt.Rows[i]["InRecName"].ToString());
 					}
 				}
 			}
@@ -376,21 +375,21 @@ namespace MIVOLOR
 				DialogResult dr = MessageBox.Show("删除后无法还原，是否删除", "提示", MessageBoxButtons.YesNo,MessageBoxIcon.Question);
 				if (dr == DialogResult.Yes)
 				{
-					string sql3="";
+					string deleteSql="";
 					if(this.txtOut.Text.Trim()!="")
 					{
-						sql3="delete from OutputTable where OutRecName = '"+Escape(this.txtOut.Text.Trim())+
+						deleteSql="delete from OutputTable where OutRecName = '"+Escape(this.txtOut.Text.Trim())+
 							"' and TabID = (select TableID from TabName where TabName = '"+Escape(this.selectTemplate)+"')";
-						mdb.ExecuteNonQuery(sql3);
+						mdb.ExecuteNonQuery(deleteSql);
 						this.lstOut.Items.Clear();
 						this.txtOut.Clear();
 					}
-					string sql4="select OutRecName from OutputTable where TabID = (select TableID from TabName where TabName = '"
+					string listSql="select OutRecName from OutputTable where TabID = (select TableID from TabName where TabName = '"
 						+Escape(this.selectTemplate)+"') order by OutRecIndex ASC";
-					DataTable dt4=mdb.GetDataTable(sql4);
-					for(int i=0;i<dt4.Rows.Count;i++)
+					DataTable dt=mdb.GetDataTable(listSql);
+					for(int i=0;i<dt.Rows.Count;i++)
 					{
-						this.lstOut.Items.Add(dt4.Rows[i]["OutRecName"].ToString());
+						this.lstOut.Items.Add(dt.Rows[i]["OutRecName"].ToString());
 					}
 				}
 			}
@@ -408,30 +407,30 @@ namespace MIVOLOR
 				DialogResult dr = MessageBox.Show("确认修改？", "修改", MessageBoxButtons.YesNo,MessageBoxIcon.Asterisk);
 				if (dr == DialogResult.Yes)
 				{
-					string sql1="";
+					string updateSql="";
 					if(this.txtData.Text.Trim()!="")
 					{
-						string insert="";
+						string recType="";
 						if(this.rdoDataText.Checked)
-							insert=this.rdoDataText.Text;
+							recType=this.rdoDataText.Text;
 						else
-							insert=this.rdoDataNumber.Text;
+							recType=this.rdoDataNumber.Text;
 						// The row is matched by the name still selected in the list, not by the
 						// edited text, so a rename changes that row from its old name to the new
 						// one; the check above makes sure a field is selected.
-						sql1="update InputTable set InRecName = '"+Escape(this.txtData.Text.Trim())+"',RecType = '"+insert+"' where TabID = (select TableID from TabName where TabName = '"+
+						updateSql="update InputTable set InRecName = '"+Escape(this.txtData.Text.Trim())+"',RecType = '"+recType+"' where TabID = (select TableID from TabName where TabName = '"+
 							Escape(this.selectTemplate)+"') and InRecName = '"+Escape(this.lstData.SelectedItem.ToString())+"'";
-						mdb.ExecuteNonQuery(sql1);
+						mdb.ExecuteNonQuery(updateSql);
 						this.lstData.Items.Clear();
 						this.txtData.Clear();
 					}
-					string sql2="select InRecName from InputTable where TabID = (select TableID from TabName where TabName = '"+
+					string listSql="select InRecName from InputTable where TabID = (select TableID from TabName where TabName = '"+
 						Escape(selectTemplate)+"') order by InRecIndex ASC";
-					DataTable dt2=mdb.GetDataTable(sql2);
+					DataTable dt=mdb.GetDataTable(listSql);
 					
-					for(int i=0;i<dt2.Rows.Count;i++)
+					for(int i=0;i<dt.Rows.Count;i++)
 					{
-						this.lstData.Items.Add(dt2.Rows[i]["InRecName"].ToString());
+						this.lstData.Items.Add(dt.Rows[i]["InRecName"].ToString());
 					}
 				}
 			}
@@ -449,28 +448,28 @@ namespace MIVOLOR
 				DialogResult dr = MessageBox.Show("确认修改？", "修改", MessageBoxButtons.YesNo,MessageBoxIcon.Asterisk);
 				if (dr == DialogResult.Yes)
 				{
-					string sql3="";
+					string updateSql="";
 					if(this.txtOut.Text.Trim()!="")
 					{
-						string insert="";
+						string recType="";
 						if(this.rdoOutText.Checked)
-							insert=this.rdoOutText.Text;
+							recType=this.rdoOutText.Text;
 						else
-							insert=this.rdoOutNumber.Text;
+							recType=this.rdoOutNumber.Text;
 						// As with input fields, the old name comes from the list selection and the
 						// new name from the text box.
-						sql3="update OutputTable set OutRecName = '"+Escape(this.txtOut.Text.Trim())+"',RecType = '"+insert+"' where TabID = (select TableID from TabName where TabName = '"+
+						updateSql="update OutputTable set OutRecName = '"+Escape(this.txtOut.Text.Trim())+"',RecType = '"+recType+"' where TabID = (select TableID from TabName where TabName = '"+
 							Escape(this.selectTemplate)+"') and OutRecName = '"+Escape(this.lstOut.SelectedItem.ToString())+"'";
-						mdb.ExecuteNonQuery(sql3);
+						mdb.ExecuteNonQuery(updateSql);
 						this.lstOut.Items.Clear();
 						this.txtOut.Clear();
 					}
-					string sql4="select OutRecName from OutputTable where TabID = (select TableID from TabName where TabName = '"
+					string listSql="select OutRecName from OutputTable where TabID = (select TableID from TabName where TabName = '"
 						+Escape(this.selectTemplate)+"') order by OutRecIndex ASC";
-					DataTable dt4=mdb.GetDataTable(sql4);
-					for(int i=0;i<dt4.Rows.Count;i++)
+					DataTable dt=mdb.GetDataTable(listSql);
+					for(int i=0;i<dt.Rows.Count;i++)
 					{
-						this.lstOut.Items.Add(dt4.Rows[i]["OutRecName"].ToString());
+						this.lstOut.Items.Add(dt.Rows[i]["OutRecName"].ToString());
 					}
 				}
 			}
@@ -498,7 +497,7 @@ namespace MIVOLOR
 			MDBHelper mdb=new MDBHelper(this.standard);
 			if(this.lstData.SelectedItem!=null)
 			{
-				int bItem,cItem;
+				int currentRecIndex,neighborRecIndex;
 				string current=this.lstData.SelectedItem.ToString();
 				string neighbor;
 				// The neighbour is the item one row above. Index 0 has none, so the lower bound is
@@ -507,28 +506,27 @@ namespace MIVOLOR
 				if(index>=0)
 				{
 					neighbor=this.lstData.Items[index].ToString();
-					string bsql="select InRecIndex from InputTable where TabID = (select TableID from TabName where TabName = '"+Escape(this.selectTemplate)+
+					string currentSql="select InRecIndex from InputTable where TabID = (select TableID from TabName where TabName = '"+Escape(this.selectTemplate)+
 						"') and InRecName = '"+Escape(current)+"'";
-					string csql="select InRecIndex from InputTable where TabID = (select TableID from TabName where TabName = '"+Escape(this.selectTemplate)+
+					string neighborSql="select InRecIndex from InputTable where TabID = (select TableID from TabName where TabName = '"+Escape(this.selectTemplate)+
 						"') and InRecName = '"+Escape(neighbor)+"'";
-					DataTable btable=mdb.GetDataTable(bsql);
-					DataTable ctable=mdb.GetDataTable(csql);
-					bItem=int.Parse(btable.Rows[0][0].ToString());
-					cItem=int.Parse(ctable.Rows[0][0].ToString());
-					int dz=0;
+					DataTable currentTable=mdb.GetDataTable(currentSql);
+					DataTable neighborTable=mdb.GetDataTable(neighborSql);
+					currentRecIndex=int.Parse(currentTable.Rows[0][0].ToString());
+					neighborRecIndex=int.Parse(neighborTable.Rows[0][0].ToString());
 					// Swap the stored InRecIndex values of the selected field and the one above
 					// it, so only these two rows change and the rest of the order is kept. For
 					// example, if the selected field has index 4 and its neighbour has 2, the
 					// selected field gets 2 and the neighbour gets 4.
-					dz=bItem;
-					bItem=cItem;
-					cItem=dz;
-					string bCon="update InputTable set InRecIndex = '"+bItem+"' where TabID = (select TableID from TabName where TabName = '"+
+					int temp=currentRecIndex;
+					currentRecIndex=neighborRecIndex;
+					neighborRecIndex=temp;
+					string currentUpdate="update InputTable set InRecIndex = '"+currentRecIndex+"' where TabID = (select TableID from TabName where TabName = '"+
 						Escape(this.selectTemplate)+"') and InRecName = '"+Escape(current)+"'";
-					string cCon="update InputTable set InRecIndex = '"+cItem+"' where TabID = (select TableID from TabName where TabName = '"+
+					string neighborUpdate="update InputTable set InRecIndex = '"+neighborRecIndex+"' where TabID = (select TableID from TabName where TabName = '"+
 						Escape(this.selectTemplate)+"') and InRecName = '"+Escape(neighbor)+"'";
-					mdb.ExecuteNonQuery(bCon);
-					mdb.ExecuteNonQuery(cCon);
+					mdb.ExecuteNonQuery(currentUpdate);
+					mdb.ExecuteNonQuery(neighborUpdate);
 					// The list is rebuilt from the database, not by moving the item locally, so
 					// the displayed order always matches InRecIndex order.
 					this.lstData.Items.Clear();
@@ -554,7 +552,7 @@ namespace MIVOLOR
 			MDBHelper mdb=new MDBHelper(this.standard);
 			if(this.lstData.SelectedItem!=null)
 			{
-				int bItem,cItem;
+				int currentRecIndex,neighborRecIndex;
 				string current=this.lstData.SelectedItem.ToString();
 				string neighbor;
 				// The neighbour is the item one row below. The last item has none, so this is
@@ -563,26 +561,25 @@ namespace MIVOLOR
 				if(index<this.lstData.Items.Count)
 				{
 					neighbor=this.lstData.Items[index].ToString();
-					string bsql="select InRecIndex from InputTable where TabID = (select TableID from TabName where TabName = '"+Escape(this.selectTemplate)+
+					string currentSql="select InRecIndex from InputTable where TabID = (select TableID from TabName where TabName = '"+Escape(this.selectTemplate)+
 						"') and InRecName = '"+Escape(current)+"'";
-					string csql="select InRecIndex from InputTable where TabID = (select TableID from TabName where TabName = '"+Escape(this.selectTemplate)+
+					string neighborSql="select InRecIndex from InputTable where TabID = (select TableID from TabName where TabName = '"+Escape(this.selectTemplate)+
 						"') and InRecName = '"+Escape(neighbor)+"'";
-					DataTable btable=mdb.GetDataTable(bsql);
-					DataTable ctable=mdb.GetDataTable(csql);
-					bItem=int.Parse(btable.Rows[0][0].ToString());
-					cItem=int.Parse(ctable.Rows[0][0].ToString());
-					int dz=0;
+					DataTable currentTable=mdb.GetDataTable(currentSql);
+					DataTable neighborTable=mdb.GetDataTable(neighborSql);
+					currentRecIndex=int.Parse(currentTable.Rows[0][0].ToString());
+					neighborRecIndex=int.Parse(neighborTable.Rows[0][0].ToString());
 					// Same swap as in the move-up case, but with the field below. The moved field
 					// takes the neighbour's larger index.
-					dz=bItem;
-					bItem=cItem;
-					cItem=dz;
-					string bCon="update InputTable set InRecIndex = '"+bItem+"' where TabID = (select TableID from TabName where TabName = '"+
+					int temp=currentRecIndex;
+					currentRecIndex=neighborRecIndex;
+					neighborRecIndex=temp;
+					string currentUpdate="update InputTable set InRecIndex = '"+currentRecIndex+"' where TabID = (select TableID from TabName where TabName = '"+
 						Escape(this.selectTemplate)+"') and InRecName = '"+Escape(current)+"'";
-					string cCon="update InputTable set InRecIndex = '"+cItem+"' where TabID = (select TableID from TabName where TabName = '"+
+					string neighborUpdate="update InputTable set InRecIndex = '"+neighborRecIndex+"' where TabID = (select TableID from TabName where TabName = '"+
 						Escape(this.selectTemplate)+"') and InRecName = '"+Escape(neighbor)+"'";
-					mdb.ExecuteNonQuery(bCon);
-					mdb.ExecuteNonQuery(cCon);
+					mdb.ExecuteNonQuery(currentUpdate);
+					mdb.ExecuteNonQuery(neighborUpdate);
 					this.lstData.Items.Clear();
 					this.txtData.Clear();
 					string sql="select InRecName from InputTable where TabID = (select TableID from TabName where TabName = '"+
@@ -604,31 +601,30 @@ namespace MIVOLOR
 			MDBHelper mdb=new MDBHelper(this.standard);
 			if(this.lstOut.SelectedItem!=null)
 			{
-				int bItem,cItem;
+				int currentRecIndex,neighborRecIndex;
 				string current=this.lstOut.SelectedItem.ToString();
 				string neighbor;
 				int index=this.lstOut.SelectedIndex-1;
 				if(index>=0)
 				{
 					neighbor=this.lstOut.Items[index].ToString();
-					string bsql="select OutRecIndex from OutputTable where TabID = (select TableID from TabName where TabName = '"+Escape(this.selectTemplate)+
+					string currentSql="select OutRecIndex from OutputTable where TabID = (select TableID from TabName where TabName = '"+Escape(this.selectTemplate)+
 						"') and OutRecName = '"+Escape(current)+"'";
-					string csql="select OutRecIndex from OutputTable where TabID = (select TableID from TabName where TabName = '"+Escape(this.selectTemplate)+
+					string neighborSql="select OutRecIndex from OutputTable where TabID = (select TableID from TabName where TabName = '"+Escape(this.selectTemplate)+
 						"') and OutRecName = '"+Escape(neighbor)+"'";
-					DataTable btable=mdb.GetDataTable(bsql);
-					DataTable ctable=mdb.GetDataTable(csql);
-					bItem=int.Parse(btable.Rows[0][0].ToString());
-					cItem=int.Parse(ctable.Rows[0][0].ToString());
-					int dz=0;
-					dz=bItem;
-					bItem=cItem;
-					cItem=dz;
-					string bCon="update OutputTable set OutRecIndex = '"+bItem+"' where TabID = (select TableID from TabName where TabName = '"+
+					DataTable currentTable=mdb.GetDataTable(currentSql);
+					DataTable neighborTable=mdb.GetDataTable(neighborSql);
+					currentRecIndex=int.Parse(currentTable.Rows[0][0].ToString());
+					neighborRecIndex=int.Parse(neighborTable.Rows[0][0].ToString());
+					int temp=currentRecIndex;
+					currentRecIndex=neighborRecIndex;
+					neighborRecIndex=temp;
+					string currentUpdate="update OutputTable set OutRecIndex = '"+currentRecIndex+"' where TabID = (select TableID from TabName where TabName = '"+
 						Escape(this.selectTemplate)+"') and OutRecName = '"+Escape(current)+"'";
-					string cCon="update OutputTable set OutRecIndex = '"+cItem+"' where TabID = (select TableID from TabName where TabName = '"+
+					string neighborUpdate="update OutputTable set OutRecIndex = '"+neighborRecIndex+"' where TabID = (select TableID from TabName where TabName = '"+
 						Escape(this.selectTemplate)+"') and OutRecName = '"+Escape(neighbor)+"'";
-					mdb.ExecuteNonQuery(bCon);
-					mdb.ExecuteNonQuery(cCon);
+					mdb.ExecuteNonQuery(currentUpdate);
+					mdb.ExecuteNonQuery(neighborUpdate);
 					this.lstOut.Items.Clear();
 					this.txtOut.Clear();
 					string sql="select OutRecName from OutputTable where TabID = (select TableID from TabName where TabName = '"+
@@ -651,31 +647,30 @@ namespace MIVOLOR
 			MDBHelper mdb=new MDBHelper(this.standard);
 			if(this.lstOut.SelectedItem!=null)
 			{
-				int bItem,cItem;
+				int currentRecIndex,neighborRecIndex;
 				string current=this.lstOut.SelectedItem.ToString();
 				string neighbor;
 				int index=this.lstOut.SelectedIndex+1;
 				if(index<this.lstOut.Items.Count)
 				{
 					neighbor=this.lstOut.Items[index].ToString();
-					string bsql="select OutRecIndex from OutputTable where TabID = (select TableID from TabName where TabName = '"+Escape(this.selectTemplate)+
+					string currentSql="select OutRecIndex from OutputTable where TabID = (select TableID from TabName where TabName = '"+Escape(this.selectTemplate)+
 						"') and OutRecName = '"+Escape(current)+"'";
-					string csql="select OutRecIndex from OutputTable where TabID = (select TableID from TabName where TabName = '"+Escape(this.selectTemplate)+
+					string neighborSql="select OutRecIndex from OutputTable where TabID = (select TableID from TabName where TabName = '"+Escape(this.selectTemplate)+
 						"') and OutRecName = '"+Escape(neighbor)+"'";
-					DataTable btable=mdb.GetDataTable(bsql);
-					DataTable ctable=mdb.GetDataTable(csql);
-					bItem=int.Parse(btable.Rows[0][0].ToString());
-					cItem=int.Parse(ctable.Rows[0][0].ToString());
-					int dz=0;
-					dz=bItem;
-					bItem=cItem;
-					cItem=dz;
-					string bCon="update OutputTable set OutRecIndex = '"+bItem+"' where TabID = (select TableID from TabName where TabName = '"+
+					DataTable currentTable=mdb.GetDataTable(currentSql);
+					DataTable neighborTable=mdb.GetDataTable(neighborSql);
+					currentRecIndex=int.Parse(currentTable.Rows[0][0].ToString());
+					neighborRecIndex=int.Parse(neighborTable.Rows[0][0].ToString());
+					int temp=currentRecIndex;
+					currentRecIndex=neighborRecIndex;
+					neighborRecIndex=temp;
+					string currentUpdate="update OutputTable set OutRecIndex = '"+currentRecIndex+"' where TabID = (select TableID from TabName where TabName = '"+
 						Escape(this.selectTemplate)+"') and OutRecName = '"+Escape(current)+"'";
-					string cCon="update OutputTable set OutRecIndex = '"+cItem+"' where TabID = (select TableID from TabName where TabName = '"+
+					string neighborUpdate="update OutputTable set OutRecIndex = '"+neighborRecIndex+"' where TabID = (select TableID from TabName where TabName = '"+
 						Escape(this.selectTemplate)+"') and OutRecName = '"+Escape(neighbor)+"'";
-					mdb.ExecuteNonQuery(bCon);
-					mdb.ExecuteNonQuery(cCon);
+					mdb.ExecuteNonQuery(currentUpdate);
+					mdb.ExecuteNonQuery(neighborUpdate);
 					this.lstOut.Items.Clear();
 					this.txtOut.Clear();
 					string sql="select OutRecName from OutputTable where TabID = (select TableID from TabName where TabName = '"+

@@ -24,7 +24,7 @@ namespace MIVOLOR
         private System.Windows.Forms.TextBox txtThird;
         private System.Windows.Forms.Button btnFirstDelete;
         private System.Windows.Forms.Button btnFirstAdd;
-        private System.Windows.Forms.Button btnSecondDelect;
+        private System.Windows.Forms.Button btnSecondDelete;
         private System.Windows.Forms.Button btnSecondAdd;
         private System.Windows.Forms.Button btnThirdDelete;
         private System.Windows.Forms.Button btnThirdAdd;
@@ -68,7 +68,7 @@ namespace MIVOLOR
             this.rdoFirstIncreasing = new System.Windows.Forms.RadioButton();
             this.comboFirst = new System.Windows.Forms.ComboBox();
             this.groupBox3 = new System.Windows.Forms.GroupBox();
-            this.btnSecondDelect = new System.Windows.Forms.Button();
+            this.btnSecondDelete = new System.Windows.Forms.Button();
             this.btnSecondAdd = new System.Windows.Forms.Button();
             this.txtSecond = new System.Windows.Forms.TextBox();
             this.label2 = new System.Windows.Forms.Label();
@@ -198,7 +198,7 @@ namespace MIVOLOR
             // 
             // groupBox3
             // 
-            this.groupBox3.Controls.Add(this.btnSecondDelect);
+            this.groupBox3.Controls.Add(this.btnSecondDelete);
             this.groupBox3.Controls.Add(this.btnSecondAdd);
             this.groupBox3.Controls.Add(this.txtSecond);
             this.groupBox3.Controls.Add(this.label2);
@@ -212,15 +212,15 @@ namespace MIVOLOR
             this.groupBox3.TabStop = false;
             this.groupBox3.Text = "次要关键字";
             // 
-            // btnSecondDelect
+            // btnSecondDelete
             // 
-            this.btnSecondDelect.Location = new System.Drawing.Point(260, 40);
-            this.btnSecondDelect.Name = "btnSecondDelect";
-            this.btnSecondDelect.Size = new System.Drawing.Size(25, 25);
-            this.btnSecondDelect.TabIndex = 7;
-            this.btnSecondDelect.Text = "↓";
-            this.btnSecondDelect.UseVisualStyleBackColor = true;
-            this.btnSecondDelect.Click += new System.EventHandler(this.btnSecondDelect_Click);
+            this.btnSecondDelete.Location = new System.Drawing.Point(260, 40);
+            this.btnSecondDelete.Name = "btnSecondDelete";
+            this.btnSecondDelete.Size = new System.Drawing.Size(25, 25);
+            this.btnSecondDelete.TabIndex = 7;
+            this.btnSecondDelete.Text = "↓";
+            this.btnSecondDelete.UseVisualStyleBackColor = true;
+            this.btnSecondDelete.Click += new System.EventHandler(this.btnSecondDelete_Click);
             // 
             // btnSecondAdd
             // 

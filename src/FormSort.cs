@@ -204,7 +204,7 @@ namespace MIVOLOR
             txtSecond.Text = (num + 1).ToString();
         }
 
-        private void btnSecondDelect_Click(object sender, EventArgs e)
+        private void btnSecondDelete_Click(object sender, EventArgs e)
         {
             int num = 0;
             int.TryParse(txtSecond.Text, out num);

@@ -280,7 +280,7 @@ namespace MIVOLOR.Tests
 				UI.Click(form, "btnFirstDelete");
 				UI.Pick(form, "comboSecond", "合计");
 				UI.Check(form, "rdoSecondDecline");
-				UI.Click(form, "btnSecondDelect");
+				UI.Click(form, "btnSecondDelete");
 				Assert.Equal("0", UI.Get<TextBox>(form, "txtSecond").Text);
 				UI.Click(form, "btnOK");
 			}

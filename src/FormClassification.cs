@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Data.OleDb;
 using System.Windows.Forms;
-using MIVOLOR.Properties;
 
 namespace MIVOLOR
 {
@@ -82,13 +81,13 @@ namespace MIVOLOR
 				this.comboSecond.Items.Add(dataTable.Rows[i]["OutRecName"].ToString());
 				this.comboThird.Items.Add(dataTable.Rows[i]["OutRecName"].ToString());
 			}
-			string sqlStr2 = "select * from TabName where TabName = ?";
-			System.Data.DataTable dataTable2 = mDBHelper.GetDataTable(sqlStr2, new OleDbParameter("@TabName", this.selectTemplate ?? ""));
+			string templateSql = "select * from TabName where TabName = ?";
+			System.Data.DataTable templateTable = mDBHelper.GetDataTable(templateSql, new OleDbParameter("@TabName", this.selectTemplate ?? ""));
 			// Assumes the template row exists; with no matching TabName row, Rows[0] throws. A
 			// stored key that is not in the list leaves the DropDownList unselected.
-			this.comboFirst.Text = dataTable2.Rows[0]["ClassKey1"].ToString();
-			this.comboSecond.Text = dataTable2.Rows[0]["ClassKey2"].ToString();
-			this.comboThird.Text = dataTable2.Rows[0]["ClassKey3"].ToString();
+			this.comboFirst.Text = templateTable.Rows[0]["ClassKey1"].ToString();
+			this.comboSecond.Text = templateTable.Rows[0]["ClassKey2"].ToString();
+			this.comboThird.Text = templateTable.Rows[0]["ClassKey3"].ToString();
 		}
 
 		private void btnCancel_Click(object sender, EventArgs e)
@@ -99,16 +98,16 @@ namespace MIVOLOR
 		private void btnOK_Click(object sender, EventArgs e)
 		{
 			MDBHelper mDBHelper = new MDBHelper(this.standard);
-			string text = this.comboFirst.Text;
-			string text2 = this.comboSecond.Text;
-			string text3 = this.comboThird.Text;
+			string firstKey = this.comboFirst.Text;
+			string secondKey = this.comboSecond.Text;
+			string thirdKey = this.comboThird.Text;
 			string sqlStr = "update TabName set ClassKey1 = ?,ClassKey2 = ?,ClassKey3 = ? where TabName = ?";
 			// Parameters are bound by position, so these four must stay in the same order as the
 			// placeholders in the update.
 			mDBHelper.ExecuteNonQuery(sqlStr,
-				new OleDbParameter("@ClassKey1", text ?? ""),
-				new OleDbParameter("@ClassKey2", text2 ?? ""),
-				new OleDbParameter("@ClassKey3", text3 ?? ""),
+				new OleDbParameter("@ClassKey1", firstKey ?? ""),
+				new OleDbParameter("@ClassKey2", secondKey ?? ""),
+				new OleDbParameter("@ClassKey3", thirdKey ?? ""),
 				new OleDbParameter("@TabName", this.selectTemplate ?? ""));
 			this.Close();
 		}

@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Linq;
 using System.Windows.Forms;
 
 namespace MIVOLOR
@@ -55,18 +54,18 @@ namespace MIVOLOR
         {
             MDBHelper mdb = new MDBHelper(standard);
             string sql = "select InRecName from InputTable where TabID = (select TableID from TabName where TabName = '" + EscapeSql(selectTemplate) + "') order by InRecIndex ASC";
-            DataTable dtOut = mdb.GetDataTable(sql);
+            DataTable dtData = mdb.GetDataTable(sql);
 
             // The first entry in both combos stands for "no grouping field", so the input field
             // list starts at index 1 there but at index 0 in lstData.
             comboChild.Items.Add("*无*");
             comboParent.Items.Add("*无*");
 
-            for (int i = 0; i < dtOut.Rows.Count; i++)
+            for (int i = 0; i < dtData.Rows.Count; i++)
             {
-                lstData.Items.Add(dtOut.Rows[i]["InRecName"].ToString());
-                comboChild.Items.Add(dtOut.Rows[i]["InRecName"].ToString());
-                comboParent.Items.Add(dtOut.Rows[i]["InRecName"].ToString());
+                lstData.Items.Add(dtData.Rows[i]["InRecName"].ToString());
+                comboChild.Items.Add(dtData.Rows[i]["InRecName"].ToString());
+                comboParent.Items.Add(dtData.Rows[i]["InRecName"].ToString());
             }
 
 
@@ -78,13 +77,13 @@ namespace MIVOLOR
                 lstOut.Items.Add(dt.Rows[i]["OutRecName"].ToString());
             }
 
-            string sqll = "select * from TabName where TabName = '" + EscapeSql(selectTemplate) + "'";
-            DataTable dtt = mdb.GetDataTable(sqll);
+            string templateSql = "select * from TabName where TabName = '" + EscapeSql(selectTemplate) + "'";
+            DataTable dtTemplate = mdb.GetDataTable(templateSql);
 
             // Rows[0] assumes the template name exists in TabName; an unknown name throws here.
             // Setting Text also shows a value that may not be among the combo items.
-            comboChild.Text = dtt.Rows[0]["SonAssemble"].ToString();
-            comboParent.Text = dtt.Rows[0]["FatherAssemble"].ToString();
+            comboChild.Text = dtTemplate.Rows[0]["SonAssemble"].ToString();
+            comboParent.Text = dtTemplate.Rows[0]["FatherAssemble"].ToString();
 
             // Checking rdoNone raises its handler, which enables btnUse; btnUse is disabled after
             // it so a freshly opened dialog counts as unchanged.
@@ -302,68 +301,68 @@ namespace MIVOLOR
         {
             MDBHelper mdb = new MDBHelper(standard);
 
-            string con;
+            string conditionDef;
 
             if (rdoNone.Checked)
             {
-                con = rdoNone.Text;
+                conditionDef = rdoNone.Text;
             }
             else if (rdoLine.Checked)
             {
-                con = rdoLine.Text;
+                conditionDef = rdoLine.Text;
             }
             else if (rdoClass.Checked)
             {
-                con = rdoClass.Text;
+                conditionDef = rdoClass.Text;
             }
             else if (rdoEqual.Checked)
             {
-                con = rdoEqual.Text;
+                conditionDef = rdoEqual.Text;
             }
             else if (rdoEqualParent.Checked)
             {
-                con = rdoEqualParent.Text;
+                conditionDef = rdoEqualParent.Text;
             }
             else if (rdoEqualAll.Checked)
             {
-                con = rdoEqualAll.Text;
+                conditionDef = rdoEqualAll.Text;
             }
             else if (rdoSum.Checked)
             {
-                con = rdoSum.Text;
+                conditionDef = rdoSum.Text;
             }
             else
             {
-                con = rdoExpression.Text;
+                conditionDef = rdoExpression.Text;
             }
 
-            string indata;
+            string inRecName;
             if (lstData.Enabled && lstData.SelectedItem != null)
             {
                 // Only Equal and EqualParent enable lstData; with nothing picked in it, no input
                 // field is saved.
-                indata = lstData.SelectedItem.ToString();
+                inRecName = lstData.SelectedItem.ToString();
             }
             else
             {
-                indata = "";
+                inRecName = "";
             }
 
             // With no output field selected, only the template's parent and child fields are saved.
-            string outrec = shownItem == null ? null : shownItem.ToString();
+            string outRecName = shownItem == null ? null : shownItem.ToString();
 
-            string exp = txtExpression.Text;
+            string expression = txtExpression.Text;
 
             // The template row is updated before the output row; the two statements run
             // separately, so if the second fails the grouping fields stay saved without the output
             // setting.
-            string sqlstr = "update TabName set FatherAssemble = '" + EscapeSql(comboParent.Text) + "',SonAssemble = '" + EscapeSql(comboChild.Text) + "' where TabName = '" + EscapeSql(selectTemplate) + "'";
-            string sql = "update OutputTable set ConditionDef = '" + EscapeSql(con) + "',InRecName = '" + EscapeSql(indata) + "',Expression = '" + EscapeSql(exp) + "' where OutRecName = '" + EscapeSql(outrec)
+            string templateSql = "update TabName set FatherAssemble = '" + EscapeSql(comboParent.Text) + "',SonAssemble = '" + EscapeSql(comboChild.Text) + "' where TabName = '" + EscapeSql(selectTemplate) + "'";
+            string outputSql = "update OutputTable set ConditionDef = '" + EscapeSql(conditionDef) + "',InRecName = '" + EscapeSql(inRecName) + "',Expression = '" + EscapeSql(expression) + "' where OutRecName = '" + EscapeSql(outRecName)
                 + "' and TabID = (select TableID from TabName where TabName = '" + EscapeSql(selectTemplate) + "')";
 
-            mdb.ExecuteNonQuery(sqlstr);
-            if (outrec != null)
-                mdb.ExecuteNonQuery(sql);
+            mdb.ExecuteNonQuery(templateSql);
+            if (outRecName != null)
+                mdb.ExecuteNonQuery(outputSql);
         }
 
         private void FormStatistical_FormClosing(object sender, FormClosingEventArgs e)
@@ -372,12 +371,12 @@ namespace MIVOLOR
             // enables it, and Apply and OK disable it after saving.
             if (btnUse.Enabled)
             {
-                DialogResult R = MessageBox.Show("退出前保存改变吗？", "提示", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
-                if (R == DialogResult.Yes)
+                DialogResult result = MessageBox.Show("退出前保存改变吗？", "提示", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
+                if (result == DialogResult.Yes)
                 {
                     SaveData();
                 }
-                else if (R == DialogResult.No)
+                else if (result == DialogResult.No)
                 {
 
                 }

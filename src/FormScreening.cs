@@ -130,8 +130,7 @@ namespace MIVOLOR
             // without saving, and Cancel or dismissing the box keeps the form open.
             if (btnUse.Enabled)
             {
-                DialogResult result;
-                result = MessageBox.Show("退出前保存改变吗？", "提示", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
+                DialogResult result = MessageBox.Show("退出前保存改变吗？", "提示", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
                 if (result == DialogResult.Yes)
                 {
                     SaveData();
@@ -164,37 +163,37 @@ namespace MIVOLOR
             //获得第二个操作符下比较条件
             string value2 = txtConditionsSecond.Text;
             //获得比较条件
-            string condition;
+            string filterResult;
             //获得第一个操作符
             int operator1 = comboConditionsFirst.SelectedIndex;
             //获得第二个操作符
             int operator2 = comboConditionsSecond.SelectedIndex;
-            int condition1;
+            int conditionCode;
             string updateCommand="";
             //"并且"
             if (rdoAnd.Checked)
             {
                 // The filter text is plain concatenation with unquoted values, e.g. field Amount,
                 // ">" 100 and "<=" 500 gives "(Amount>100 AND Amount<=500)".
-                condition = "(" + inRecName + comboConditionsFirst.SelectedItem.ToString() + value1 + " AND " + inRecName + comboConditionsSecond.SelectedItem.ToString() + value2 + ")";
+                filterResult = "(" + inRecName + comboConditionsFirst.SelectedItem.ToString() + value1 + " AND " + inRecName + comboConditionsSecond.SelectedItem.ToString() + value2 + ")";
                 // Condition codes are 0 for none, 1 for AND and 2 for OR;
                 // lstData_SelectedValueChanged maps them back to the radio buttons, treating
                 // anything other than 0 or 1 as OR.
-                condition1 = 1;
+                conditionCode = 1;
 
-                updateCommand = "update InputTable set Operator1 = '" + operator1 + "',Value1 = '" + EscapeSql(value1) + "',Condition = '" + condition1
-                + "',Operator2 = '" + operator2 + "',Value2 = '" + EscapeSql(value2) + "',FilterResult = '" + EscapeSql(condition) + "' where InRecName = '" + EscapeSql(inRecName) 
+                updateCommand = "update InputTable set Operator1 = '" + operator1 + "',Value1 = '" + EscapeSql(value1) + "',Condition = '" + conditionCode
+                + "',Operator2 = '" + operator2 + "',Value2 = '" + EscapeSql(value2) + "',FilterResult = '" + EscapeSql(filterResult) + "' where InRecName = '" + EscapeSql(inRecName) 
                 + "' and TabID = (select TableID from TabName where TabName = '" + EscapeSql(selectTemplate) + "')";
                 DBHelper.ExecuteNonQuery(updateCommand);
             }
             //"或者"
             if (rdoOr.Checked)
             {
-                condition = "(" + inRecName + comboConditionsFirst.SelectedItem.ToString() + value1 + " OR " + inRecName + comboConditionsSecond.SelectedItem.ToString() + value2 + ")";
-                condition1 = 2;
+                filterResult = "(" + inRecName + comboConditionsFirst.SelectedItem.ToString() + value1 + " OR " + inRecName + comboConditionsSecond.SelectedItem.ToString() + value2 + ")";
+                conditionCode = 2;
 
-                updateCommand = "update InputTable set Operator1 = '" + operator1 + "',Value1 = '" + EscapeSql(value1) + "',Condition = '" + condition1
-                + "',Operator2 = '" + operator2 + "',Value2 = '" + EscapeSql(value2) + "',FilterResult = '" + EscapeSql(condition) + "' where InRecName = '" + EscapeSql(inRecName)
+                updateCommand = "update InputTable set Operator1 = '" + operator1 + "',Value1 = '" + EscapeSql(value1) + "',Condition = '" + conditionCode
+                + "',Operator2 = '" + operator2 + "',Value2 = '" + EscapeSql(value2) + "',FilterResult = '" + EscapeSql(filterResult) + "' where InRecName = '" + EscapeSql(inRecName)
                 + "' and TabID = (select TableID from TabName where TabName = '" + EscapeSql(selectTemplate) + "')";
                 DBHelper.ExecuteNonQuery(updateCommand);
             }
@@ -203,11 +202,11 @@ namespace MIVOLOR
             {
                 // With no relation only the first condition enters the filter, but Operator2 and
                 // Value2 are still written.
-                condition = "(" + inRecName + comboConditionsFirst.SelectedItem.ToString() + value1 + ")";
-                condition1 = 0;
+                filterResult = "(" + inRecName + comboConditionsFirst.SelectedItem.ToString() + value1 + ")";
+                conditionCode = 0;
 
-                updateCommand = "update InputTable set Operator1 = '" + operator1 + "',Value1 = '" + EscapeSql(value1) + "',Condition = '" + condition1
-                + "',Operator2 = '" + operator2 + "',Value2 = '" + EscapeSql(value2) + "',FilterResult = '" + EscapeSql(condition) + "' where InRecName = '" + EscapeSql(inRecName)
+                updateCommand = "update InputTable set Operator1 = '" + operator1 + "',Value1 = '" + EscapeSql(value1) + "',Condition = '" + conditionCode
+                + "',Operator2 = '" + operator2 + "',Value2 = '" + EscapeSql(value2) + "',FilterResult = '" + EscapeSql(filterResult) + "' where InRecName = '" + EscapeSql(inRecName)
                 + "' and TabID = (select TableID from TabName where TabName = '" + EscapeSql(selectTemplate) + "')";
                 DBHelper.ExecuteNonQuery(updateCommand);
             }
